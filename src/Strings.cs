@@ -26,7 +26,6 @@ public class Strings
             byte high = (byte)((current >> 0x08) ^ i);
             chars[i] = (char)((high << 0x08) | low);
         }
-        string result = new string(chars);
-        return string.Intern(result);
+        return string.Intern(new string(chars));
     }
 }
